@@ -76,6 +76,27 @@ namespace LiveTouch
             SB = new SceneBox(sock, this, th, ef);
            this.SceneGrid.Children.Add(SB);
 
+            // The live view: the scanners on the left, the LED PARs on their colour picture on
+            // the right.
+            DGS = new DeviceGridScanner(sock);
+            ledpargrid = new LEDParKoordinatensystem();
+            ledpargrid.createBackground("colorpicker.jpg");
+            ledpargrid.addPoint(new DeviceLEDPAR(sock, 1, 2, 3, 4));
+            ledpargrid.addPoint(new DeviceLEDPAR(sock, 5, 6, 7, 8));
+            ledpargrid.addPoint(new DeviceLEDPAR(sock, 9, 10, 11, 12));
+            ledpargrid.addPoint(new DeviceLEDPAR(sock, 13, 14, 15, 16));
+
+            liveTouchGrid = new Grid();
+            ColumnDefinition c1 = new ColumnDefinition();
+            c1.Width = GridLength.Auto;
+            ColumnDefinition c2 = new ColumnDefinition();
+            c2.Width = GridLength.Auto;
+            liveTouchGrid.ColumnDefinitions.Add(c1);
+            liveTouchGrid.ColumnDefinitions.Add(c2);
+            Grid.SetColumn(ledpargrid, 1);
+            liveTouchGrid.Children.Add(DGS);
+            liveTouchGrid.Children.Add(ledpargrid);
+
 
         }
 
