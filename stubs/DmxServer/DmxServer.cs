@@ -61,15 +61,8 @@ namespace DmxServer
         /// </summary>
         static void sendList(NetworkStream stream, string file)
         {
-            StringBuilder list = new StringBuilder();
-            foreach (string item in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, file)))
-            {
-                if (item.Trim() != "")
-                {
-                    list.Append(item.Trim()).Append('\n');
-                }
-            }
-            byte[] answer = Encoding.UTF8.GetBytes(list.ToString());
+            string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, file));
+            byte[] answer = Encoding.UTF8.GetBytes(string.Join("\n", lines) + "\n");
             stream.Write(answer, 0, answer.Length);
         }
     }
