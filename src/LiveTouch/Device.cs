@@ -33,7 +33,7 @@ namespace LiveTouch
         public SocketConnect socket;
         public TouchHandlerDevices TH;
         public int devicenumber = 0;
-        public Propeterys[] prop = new Propeterys[1];
+        public Propeterys[] prop = new Propeterys[0];
 
         public Device()
         {
@@ -63,8 +63,8 @@ namespace LiveTouch
                  if (Line.Length > 10)
                  {
 
-                     // prop starts with one default entry, and each accepted line overwrites or
-                     // adds entry i. If no line is accepted, one entry with null strings remains.
+                     // prop starts empty, and each accepted line adds entry i. If no line is
+                     // accepted, prop stays empty.
                      Array.Resize(ref this.prop, i+1);
                      // A line needs at least 13 fields separated by '-'. Fields 5 and 6 must be
                      // integers and fields 10 to 12 must be "True" or "False", for example
@@ -118,26 +118,25 @@ namespace LiveTouch
         public UniformGrid createDevicePropeteryElemensGrid(String typ)
         {
             UniformGrid devicePropelementsGrid = new UniformGrid();
-            devicePropelementsGrid.Columns = 1;
+            devicePropelementsGrid.Columns = 0;
             devicePropelementsGrid.Rows = 1;
             String found = "";
             String foundel = "";
             foreach (Propeterys prop in this.prop)
             {
-                // The check is a substring search on the joined names, so a name contained in an
-                // earlier one is treated as already seen.
-                if (!found.Contains(prop.eigenschafname))
+                // The check looks for the whole name between the '-' separators of the joined names.
+                if (!(found + "-").Contains("-" + prop.eigenschafname + "-"))
                 {
 
                     found = found + "-" + prop.eigenschafname;
-                    DevicePropeteryCategies partitionx = new DevicePropeteryCategies(prop.eigenschafname, (TouchHandlerDevices)TH, 1, 1);
+                    DevicePropeteryCategies partitionx = new DevicePropeteryCategies(prop.eigenschafname, (TouchHandlerDevices)TH, 0, 1);
                     devicePropelementsGrid.Children.Add(partitionx);
-                    // Columns starts at 1 and grows by one per new name.
+                    // Columns starts at 0 and grows by one per new name.
                     devicePropelementsGrid.Columns++;
 
                     foreach (Propeterys prop2 in this.prop)
                     {
-                        if (prop2.eigenschafname == prop.eigenschafname & !foundel.Contains(prop2.eigenschafname + prop2.eigenschaftwert))
+                        if (prop2.eigenschafname == prop.eigenschafname & !("-" + foundel).Contains("-" + prop2.eigenschafname + prop2.eigenschaftwert + "-"))
                         {
                             partitionx.addDevicePropetery(new DevicePropeteryElement(prop2.text, prop2.pictureName, prop2.eigenschafname, prop2.colorWert, 1, (TouchHandlerDevices)TH, prop2.eigenschafname, prop2.eigenschaftwert, prop2.applyFarbe, prop2.applyPicture, prop2.applyText));
                             // The key joins name and value, for example "Color" + "Red" gives

@@ -59,6 +59,7 @@ namespace LiveTouch
             else
             {
 
+                this.maxpages = Math.Ceiling((double)numberofelements / (Rows * Columns));
                 if (!(this.page + 1 > this.maxpages - 1))
                 {
                     showPage(this.page + 1);
@@ -83,8 +84,8 @@ namespace LiveTouch
         {
             // Makes end inclusive.
             end--;
-            // Only slots 0 to 29 are updated. Unfilled slots are null, and the catch skips them.
-            for (int i = 0; i < 30; i++)
+            // Every filled slot is updated.
+            for (int i = 0; i < numberofelements; i++)
             {
                 if (i >= start && i <= end)
                 {

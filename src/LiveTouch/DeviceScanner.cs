@@ -100,10 +100,13 @@ namespace LiveTouch
         {
             try
             {
-                this.elementimage = new System.Windows.Controls.Image();
+                if (this.elementimage == null)
+                {
+                    this.elementimage = new System.Windows.Controls.Image();
+                }
                 System.Windows.Media.Imaging.BitmapImage bmp = new System.Windows.Media.Imaging.BitmapImage();
                 bmp.BeginInit();
-                bmp.UriSource = new Uri(path, UriKind.Relative);
+                bmp.UriSource = new Uri(path, UriKind.Absolute);
                 bmp.EndInit();
                 this.elementimage.Source = bmp;
                 this.elementimage.Stretch = System.Windows.Media.Stretch.Fill;
@@ -131,10 +134,9 @@ namespace LiveTouch
                 label.FontSize = 10;
                 label.Name = "testlabel";
 
-                this.Children.Add(label);
                 if (!labelison)
                 {
-                    this.Children.Add(this.elementimage);
+                    this.Children.Add(label);
 
                     this.labelison = true;
                 }

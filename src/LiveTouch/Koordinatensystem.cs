@@ -52,7 +52,7 @@ namespace LiveTouch
 
             this.ColorpickebgBitmap = new BitmapImage();
             this.ColorpickebgBitmap.BeginInit();
-            this.ColorpickebgBitmap.UriSource = new Uri(file + "\\images\\" + image, UriKind.Relative);
+            this.ColorpickebgBitmap.UriSource = new Uri(file + "\\images\\" + image, UriKind.Absolute);
             this.ColorpickebgBitmap.EndInit();
             // The same file is loaded twice: as a WPF image for display, and as a System.Drawing
             // bitmap for pixel reads.

@@ -174,7 +174,7 @@ namespace LiveTouch
             Playbutton = new Image();
             BitmapImage bmi2 = new BitmapImage();
             bmi2.BeginInit();
-            bmi2.UriSource = new Uri(startPath+"\\images\\playbutton.jpg", UriKind.Relative);
+            bmi2.UriSource = new Uri(startPath+"\\images\\playbutton.jpg", UriKind.Absolute);
             bmi2.EndInit();
             Playbutton.Source = bmi2;
             Playbutton.Stretch = System.Windows.Media.Stretch.Fill;

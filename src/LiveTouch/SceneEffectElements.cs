@@ -132,7 +132,7 @@ namespace LiveTouch
                 elementimage = new System.Windows.Controls.Image();
                 BitmapImage bmi = new BitmapImage();
                 bmi.BeginInit();
-                bmi.UriSource = new Uri(path, UriKind.Relative);
+                bmi.UriSource = new Uri(System.IO.Path.GetFullPath(path), UriKind.Absolute);
                 bmi.EndInit();
                 elementimage.Source = bmi;
                 elementimage.Stretch = System.Windows.Media.Stretch.Fill;

@@ -62,8 +62,8 @@ namespace LiveTouch
 
         /// <summary>
         /// A reply is read only when needsanswer is true. Otherwise, or on any socket error, the
-        /// result is "". A single Receive reads at most 4000 bytes, so a longer reply is cut short.
-        /// The string decodes the whole buffer, so it ends in '\0' characters after the reply text.
+        /// result is "". The reply is read until the server sends nothing more for 0.2 s or closes
+        /// the connection.
         /// </summary>
         public String setMessages(String message,bool needsanswer)
         {
@@ -82,8 +82,14 @@ namespace LiveTouch
                 {
                     
                     ReceiveData = new Byte[4000];
-                    _Socket.Receive(ReceiveData, 0, ReceiveData.Length, 0);
-                    return System.Text.Encoding.UTF8.GetString(ReceiveData, 0, ReceiveData.Length);
+                    System.IO.MemoryStream answer = new System.IO.MemoryStream();
+                    int received;
+                    do
+                    {
+                        received = _Socket.Receive(ReceiveData, 0, ReceiveData.Length, 0);
+                        answer.Write(ReceiveData, 0, received);
+                    } while (received > 0 && _Socket.Poll(200000, SelectMode.SelectRead));
+                    return System.Text.Encoding.UTF8.GetString(answer.ToArray());
                 }
             }
             catch (Exception e) { }
