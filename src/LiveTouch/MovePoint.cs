@@ -4,9 +4,6 @@ using System.Windows.Media;
 using System.Windows;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
-using System.Windows.Shapes;
-using System.Windows.Media;
-using System.Windows;
 namespace LiveTouch
 {
     /// <summary>
