@@ -22,7 +22,7 @@ using System.Windows.Interop;
 
 namespace LiveTouch
 {
-    public partial class Window1 : Window, System.Windows.Markup.IComponentConnector
+    public partial class Window1 : Window
     {
 
         /// <summary>
