@@ -58,7 +58,7 @@ namespace LiveTouch
             int i = 0;
             while (input.Peek() != -1)
             {
-                 Line = input.ReadLine().ToString();
+                 Line = input.ReadLine();
                  // Lines of 10 characters or fewer are skipped, which drops blank lines.
                  if (Line.Length > 10)
                  {
@@ -129,7 +129,7 @@ namespace LiveTouch
                 {
 
                     found = found + "-" + prop.eigenschafname;
-                    DevicePropeteryCategies partitionx = new DevicePropeteryCategies(prop.eigenschafname, (TouchHandlerDevices)TH, 0, 1);
+                    DevicePropeteryCategies partitionx = new DevicePropeteryCategies(prop.eigenschafname, TH, 0, 1);
                     devicePropelementsGrid.Children.Add(partitionx);
                     // Columns starts at 0 and grows by one per new name.
                     devicePropelementsGrid.Columns++;
@@ -138,7 +138,7 @@ namespace LiveTouch
                     {
                         if (prop2.eigenschafname == prop.eigenschafname & !("-" + foundel).Contains("-" + prop2.eigenschafname + prop2.eigenschaftwert + "-"))
                         {
-                            partitionx.addDevicePropetery(new DevicePropeteryElement(prop2.text, prop2.pictureName, prop2.eigenschafname, prop2.colorWert, 1, (TouchHandlerDevices)TH, prop2.eigenschafname, prop2.eigenschaftwert, prop2.applyFarbe, prop2.applyPicture, prop2.applyText));
+                            partitionx.addDevicePropetery(new DevicePropeteryElement(prop2.text, prop2.pictureName, prop2.eigenschafname, prop2.colorWert, 1, TH, prop2.eigenschafname, prop2.eigenschaftwert, prop2.applyFarbe, prop2.applyPicture, prop2.applyText));
                             // The key joins name and value, for example "Color" + "Red" gives
                             // "ColorRed-".
                             foundel = foundel + prop2.eigenschafname + prop2.eigenschaftwert + "-";

@@ -163,7 +163,7 @@ namespace LiveTouch
             string[] eleobjects = new string[6];
             this.Columns = 1;
             this.Rows = 7;
-            this.Background = new System.Windows.Media.SolidColorBrush((System.Windows.Media.Color)System.Windows.Media.Colors.Black);
+            this.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Black);
             this.Margin = new Thickness(1);
 
             // Directory of the running executable; the images folder is read from there.

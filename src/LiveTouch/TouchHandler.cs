@@ -25,7 +25,7 @@ namespace LiveTouch
             // other container.
             if (EL.elementContainer == "SceneBox")
             {
-                this.SceneBox = sender as SceneEffectElements;
+                this.SceneBox = EL;
                 lasttouch = "SceneBox";
                 if (PlayerSceneEffects != null)
                 {
@@ -35,7 +35,7 @@ namespace LiveTouch
 
             if (EL.elementContainer == "PlayerSceneEffects")
             {
-                PlayerSceneEffects = sender as SceneEffectElements;
+                PlayerSceneEffects = EL;
                 lasttouch = "PlayerSceneEffects";
                 if (SceneBox != null)
                 {
