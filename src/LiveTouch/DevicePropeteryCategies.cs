@@ -26,7 +26,6 @@ namespace LiveTouch
         {
             this.Background = new SolidColorBrush(Colors.Black);
             this.Margin = new System.Windows.Thickness(1);
-            string mypath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
             this.Name = categoryname;
             this.Columns = columns;
             this.Rows = rows;

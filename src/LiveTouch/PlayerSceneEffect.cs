@@ -160,7 +160,6 @@ namespace LiveTouch
 
         private void createCategorygrid(System.Collections.ArrayList elements, string category, int numberofScenes)
         {
-            string[] eleobjects = new string[6];
             this.Columns = 1;
             this.Rows = 7;
             this.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Black);

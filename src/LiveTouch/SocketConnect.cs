@@ -69,7 +69,7 @@ namespace LiveTouch
         {
             try
             {
-                Byte[] ReceiveData = new Byte[2000];
+                Byte[] ReceiveData = new Byte[4000];
                 System.Text.Encoding enc = System.Text.Encoding.UTF8;
 
                 // Every command ends with " \n" and is sent as UTF-8.
@@ -81,7 +81,6 @@ namespace LiveTouch
                 if (needsanswer == true)
                 {
                     
-                    ReceiveData = new Byte[4000];
                     System.IO.MemoryStream answer = new System.IO.MemoryStream();
                     int received;
                     do
@@ -105,7 +104,7 @@ namespace LiveTouch
         private void receivemessages(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
-            Byte[] ReceiveData = new Byte[2000];
+            Byte[] ReceiveData;
             while (true)
             {
             ReceiveData = new Byte[4000];

@@ -18,12 +18,10 @@ namespace LiveTouch
         {
             if (sender is DevicePropeteryElement)
             {
-                DevicePropeteryElement DP = sender as DevicePropeteryElement;
-                DPE = DP;
+                DPE = sender as DevicePropeteryElement;
             }
             if (sender is DeviceScanner)
             {
-                DeviceScanner DS = sender as DeviceScanner;
                 this.Device = sender as DeviceScanner;
                 // If no property element has been touched yet, DPE is still null here.
                 this.Device.applyElement(DPE);

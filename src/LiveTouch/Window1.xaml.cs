@@ -65,7 +65,6 @@ namespace LiveTouch
 
             Effectshandler ef = new Effectshandler(sock);
             TouchHandler th = new TouchHandler();
-            TouchHandlerDevices thd = new TouchHandlerDevices();
 
 
 
@@ -104,7 +103,6 @@ namespace LiveTouch
 
         private void SceneGrid_StylusDown(object sender, StylusDownEventArgs e)
         {
-            Point PointerLocation = e.GetPosition(this);
             // A new touch always takes the first slot. A release clears whichever slot holds its
             // id.
             Touch1ID = e.StylusDevice.Id;
@@ -115,7 +113,6 @@ namespace LiveTouch
 
         private void SceneGrid_StylusMove(object sender, StylusEventArgs e)
         {
-            Point PointerLocation = e.GetPosition(this);
             if (Touch1ID == e.StylusDevice.Id)
             {
 
@@ -147,7 +144,6 @@ namespace LiveTouch
 
         private void BeatGridLeft1_StylusDown(object sender, StylusDownEventArgs e)
         {
-            Point PointerLocation = e.GetPosition(this);
             Touch1ID = e.StylusDevice.Id;
 
 
@@ -156,7 +152,6 @@ namespace LiveTouch
 
         private void BeatGridLeft1_StylusMove(object sender, StylusEventArgs e)
         {
-            Point PointerLocation = e.GetPosition(this);
             if (Touch1ID == e.StylusDevice.Id)
             {
 
