@@ -10,13 +10,13 @@ using System.Windows.Media.Imaging;
 namespace LiveTouch
 {
     /// <summary>
-    /// Data for one property tile. preopetery and value are matched in setPropetery. The flags
+    /// Data for one property tile. propetery and value are matched in setPropetery. The flags
     /// choose which visuals are applied.
     /// </summary>
     class DevicePropeteryElement : UniformGrid
     {
         public string text;
-        public string preopetery;
+        public string propetery;
         public string value;
         public bool applycolor = false;
         public bool applytext = false;
@@ -30,7 +30,7 @@ namespace LiveTouch
         public DevicePropeteryElement(string text, string pictureName, string category, string color, int thickness, TouchHandlerDevices th, string propetery, string value, bool applycolor, bool applyimage, bool applytext)
         {
             this.text = text;
-            this.preopetery = propetery;
+            this.propetery = propetery;
             this.value = value;
             this.applycolor = applycolor;
             this.applyimage = applyimage;

@@ -74,7 +74,7 @@ namespace LiveTouch
             try
             {
 
-                setPropetery(DPE.preopetery, DPE.value);
+                setPropetery(DPE.propetery, DPE.value);
 
 
                 if (DPE.applycolor)

@@ -26,7 +26,7 @@ namespace LiveTouch
         private Image elementimage;
         private System.Windows.Media.Colors bordercolor;
         private TouchHandler touchhandler;
-        private Effectshandler Effecshandler;
+        private Effectshandler Effectshandler;
 
         /// <summary>
         /// CategoryName must be set before this call whenever the file at path is missing, because
@@ -37,7 +37,7 @@ namespace LiveTouch
         {
             
             imagePath = path;
-            Effecshandler = ef;
+            Effectshandler = ef;
             this.Background = new System.Windows.Media.SolidColorBrush((System.Windows.Media.Color)ColorConverter.ConvertFromString("#13161B"));
             this.BorderThickness = new Thickness(boderthickness);
 
@@ -99,7 +99,7 @@ namespace LiveTouch
         {
             if (id != 0)
             {
-                Effecshandler.playAnEffect(id, elementtyp);
+                Effectshandler.playAnEffect(id, elementtyp);
             }
         }
 
