@@ -13,14 +13,11 @@ namespace LiveTouch
         public int ChannelR;
         public int ChannelG;
         public int ChannelB;
-        /// <summary>
-        /// Holds a channel number, not a brightness level.
-        /// </summary>
-        public int brightness;
+        public int ChannelBrightness;
         public SocketConnect socket;
 
 
-        public DeviceLEDPAR(SocketConnect sk, int channelR, int channelG, int channelB, int brightness)
+        public DeviceLEDPAR(SocketConnect sk, int channelR, int channelG, int channelB, int channelBrightness)
             : base()
         {
 
@@ -30,7 +27,7 @@ namespace LiveTouch
             this.ChannelR = channelR;
             this.ChannelG = channelG;
             this.ChannelB = channelB;
-            this.brightness = brightness;
+            this.ChannelBrightness = channelBrightness;
         }
 
         /// <summary>
@@ -49,7 +46,7 @@ namespace LiveTouch
 
         public void setBright(int bright)
         {
-            this.socket.setChannel(this.brightness, bright);
+            this.socket.setChannel(this.ChannelBrightness, bright);
         }
     }
 }

@@ -74,8 +74,8 @@ namespace LiveTouch
         /// </summary>
         public void showPage(int pageToShow)
         {
-            int charForItemsInOnePage = Rows * Columns;
-            showThumbsFromTo(charForItemsInOnePage * pageToShow, charForItemsInOnePage * pageToShow + charForItemsInOnePage);
+            int itemsInOnePage = Rows * Columns;
+            showThumbsFromTo(itemsInOnePage * pageToShow, itemsInOnePage * pageToShow + itemsInOnePage);
             this.page = pageToShow;
         }
 

@@ -11,7 +11,7 @@ namespace LiveTouch
     class DeviceScanner : Device
     {
 
-        public int brightness;
+        public int brightnesschannel;
         public SocketConnect socket;
         public string devicetyp;
         public int colorchannel;
@@ -37,7 +37,7 @@ namespace LiveTouch
             this.devicenumber = devicenumber;
             this.addText("" + (devicenumber + 1));
             // Fixed offsets from startchannel: brightness +1, colour +2, gobo +3.
-            brightness = startchannel + 1;
+            brightnesschannel = startchannel + 1;
             colorchannel = startchannel + 2;
             gobochannel = startchannel + 3;
             // Only "SCX600" and "SCX500" set the X and Y channels; any other type leaves them at

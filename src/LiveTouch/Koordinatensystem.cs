@@ -24,7 +24,7 @@ namespace LiveTouch
 
         public System.Windows.Controls.Image Colorpickerbg;
         public SocketConnect socket;
-        public BitmapImage ColorpickebgBitmap;
+        public BitmapImage ColorpickerbgBitmap;
         public Bitmap ColorBitmap;
 
         public MovePoint[] Movepoints = new MovePoint[100];
@@ -47,21 +47,21 @@ namespace LiveTouch
 
             this.Colorpickerbg = new System.Windows.Controls.Image();
             // Images come from the images folder next to the running assembly.
-            string file = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+            string startPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
 
-            this.ColorpickebgBitmap = new BitmapImage();
-            this.ColorpickebgBitmap.BeginInit();
-            this.ColorpickebgBitmap.UriSource = new Uri(file + "\\images\\" + image, UriKind.Absolute);
-            this.ColorpickebgBitmap.EndInit();
+            this.ColorpickerbgBitmap = new BitmapImage();
+            this.ColorpickerbgBitmap.BeginInit();
+            this.ColorpickerbgBitmap.UriSource = new Uri(startPath + "\\images\\" + image, UriKind.Absolute);
+            this.ColorpickerbgBitmap.EndInit();
             // The same file is loaded twice: as a WPF image for display, and as a System.Drawing
             // bitmap for pixel reads.
-            this.ColorBitmap = new System.Drawing.Bitmap(file + "\\images\\" + image);
+            this.ColorBitmap = new System.Drawing.Bitmap(startPath + "\\images\\" + image);
 
 
-            this.Colorpickerbg.Source = ColorpickebgBitmap;
+            this.Colorpickerbg.Source = ColorpickerbgBitmap;
             this.Colorpickerbg.Stretch = Stretch.Fill;
-            int thh = this.ColorpickebgBitmap.PixelHeight;
+            int thh = this.ColorpickerbgBitmap.PixelHeight;
             this.Children.Add(this.Colorpickerbg);
             // The displayed size stays fixed at 700 x 653 whatever the bitmap's pixel size.
             this.Colorpickerbg.Height = 653;

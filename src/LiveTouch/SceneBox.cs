@@ -54,21 +54,20 @@ namespace LiveTouch
                 {
 
                     SceneEffectsCategories partition = new SceneEffectsCategories();
-                    int response=0;
+                    int numberOfCategories=0;
 
-                    // response is the total number of categories of this type.
                     if (category.GetValue(2).ToString() == "Effect")
                     {
-                        response = this.EffectCounter;                    
+                        numberOfCategories = this.EffectCounter;                    
                     }
 
                     if (category.GetValue(2).ToString() == "Scene")
                     {
-                        response = this.SceneCounter;
+                        numberOfCategories = this.SceneCounter;
                     }
 
 
-                    partition.createCategorygrid(effects, category.GetValue(0).ToString(), response, touchHandler,this.Effectshandler);
+                    partition.createCategorygrid(effects, category.GetValue(0).ToString(), numberOfCategories, touchHandler,this.Effectshandler);
                     partition.categorytype = category.GetValue(2).ToString();
 
                     

@@ -215,7 +215,7 @@ namespace LiveTouch
         /// <summary>
         /// The live view gives the middle row 80 of 100 parts and hides the player elements.
         /// </summary>
-        private void button3_Click(object sender, RoutedEventArgs e)
+        private void LiveButton_Click(object sender, RoutedEventArgs e)
         {
             this.SceneGrid.Children.Clear();
             this.SceneGrid.Children.Add(this.liveTouchGrid);
